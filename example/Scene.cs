@@ -24,6 +24,7 @@ public static class Scene {
 		GameObject.all.Clear();
 		Make("Car", true).audio = new AudioSource();
 		Make("MenuMusic", true).audio = new AudioSource();
+		Make("ClickSound", true).audio = new AudioSource();
 		Camera = new CameraManager { TopCamera = Make("TopCamera", false),
 			MainCamera = Make("MainCamera", true), ReverseCamera = Make("ReverseCamera", false) };
 		Menu = new PauseMenuManager { PauseButton = Make("PauseButton", true), PauseMenu = Make("PauseMenu", false),
@@ -52,7 +53,8 @@ public static class Scene {
 		Console.WriteLine("  active: " + string.Join(" ", GameObject.all.Where(o => o.activeSelf).Select(o => o.name)));
 		Console.WriteLine("  timeScale: " + Time.timeScale + ", level asked: " + (Application.levelAsked ?? "none")
 			+ ", ad shown: " + (Advertisement.shown ?? "none") + ", address opened: " + (Application.urlOpened ?? "none"));
-		Console.WriteLine("  Car muted: " + GameObject.Find("Car").audio.mute + ", MenuMusic muted: " + GameObject.Find("MenuMusic").audio.mute);
+		Console.WriteLine("  Car muted: " + GameObject.Find("Car").audio.mute + ", MenuMusic muted: " + GameObject.Find("MenuMusic").audio.mute
+			+ ", ClickSound playing: " + GameObject.Find("ClickSound").audio.isPlaying);
 	}
 
 	static void Main()

@@ -270,6 +270,9 @@ public class PauseMenuManager : MonoBehaviour {
 
 	public void PlayClickSound()
 	{
+		//This method plays the click sound of the object named ClickSound.
+		clickSound = GameObject.Find ("ClickSound");
+		clickSound.audio.Play ();
 	}
 
 

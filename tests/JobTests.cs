@@ -127,6 +127,14 @@ public class JobTests {
 	}
 
 	[Fact]
+	public void ClickSoundPlays()
+	{
+		Scene.Build();
+		Menu.PlayClickSound();
+		Assert.True(GameObject.Find("ClickSound").audio.isPlaying);
+	}
+
+	[Fact]
 	public void RatingPopupOpensOverTheClearMenuAndCloses()
 	{
 		Scene.Build();

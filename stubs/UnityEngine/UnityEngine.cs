@@ -13,6 +13,13 @@ namespace UnityEngine {
 
 	public class AudioSource {
 		public bool mute;
+		/// <summary>Set by Play; there is no sound device here.</summary>
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
 	}
 
 	public class GameObject : Object {
