@@ -32,6 +32,8 @@ public class CameraManager : MonoBehaviour {
 		// The gear is read fresh on every press, so leaving the top view returns to the main
 		// camera in drive and the reverse camera in reverse.
 		driveBool = PauseMenuManager.driveToggle;
+		// The gear button drops the top view too, so the flag is read fresh from the top camera.
+		boolToggleButton = TopCamera.activeSelf;
 
 
 		//When the Drive Mode is selected. 

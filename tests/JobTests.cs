@@ -39,6 +39,16 @@ public class JobTests {
 	}
 
 	[Fact]
+	public void TopCameraButtonShowsTheTopViewOnTheFirstPressAfterAGearChange()
+	{
+		Scene.Build();
+		Camera.ToggleTopCamera(null);
+		Menu.ToggleReverse();
+		Camera.ToggleTopCamera(null);
+		Assert.True(Camera.TopCamera.activeSelf);
+	}
+
+	[Fact]
 	public void GearButtonSwapsLabelsAndLeavesOneCamera()
 	{
 		Scene.Build();
