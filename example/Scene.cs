@@ -62,11 +62,11 @@ public static class Scene {
 		Build();
 		Print("Awake");
 		string line;
-		while ((line = Console.ReadLine()) != null) {
-			if (Press(line.Trim()))
-				Print(line.Trim());
+		while ((line = Console.ReadLine()?.Trim()) != null) {
+			if (Press(line))
+				Print(line);
 			else
-				Console.WriteLine("No button " + line.Trim());
+				Console.WriteLine("No button " + line);
 		}
 	}
 }
