@@ -280,7 +280,7 @@ public class PauseMenuManager : MonoBehaviour {
 
 
 
-	public void OpenRatingMenu(Object muObject)
+	public void OpenRatingMenu(Object myObject)
 	{
 		//A separate method to open Rating menu.
 		ClearMenu.SetActive (false);
